@@ -1,0 +1,10 @@
+namespace JalleRel.Anavise.Import.InverterTools
+{
+    public enum InverterType
+    {
+        SolarMax,
+        SolarMax600,
+        SolarMax1100,
+        SolarStar
+    }
+}
