@@ -10,7 +10,7 @@ namespace NationalInstruments.UI
 {
     public enum Border { None, Sunken, SunkenLite, SolidBlack }
     public enum LineStyle { Solid, Dot, None }
-    public enum AxisMode { Fixed }
+    public enum AxisMode { AutoScaleLoose, Fixed }
     public enum ScaleInteractionMode { None }
     public enum YAxisPosition { Left, Right }
     public enum PlotFillMode { None, ToBase }
@@ -154,6 +154,17 @@ namespace NationalInstruments.UI
         public Collection<AxisCustomDivision> CustomDivisions { get; } = new Collection<AxisCustomDivision>();
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
+
+        /// <summary>
+        /// A 1, 2 or 5 step for about five divisions of the span.
+        /// </summary>
+        internal static double AutoInterval(double span)
+        {
+            double raw = span / 5;
+            double magnitude = Math.Pow(10, Math.Floor(Math.Log10(raw)));
+            double step = raw / magnitude;
+            return (step < 2 ? 1 : step < 5 ? 2 : 5) * magnitude;
+        }
     }
 
     public class XAxis : Axis
@@ -241,7 +252,28 @@ namespace NationalInstruments.UI
                 XData[i] = timestamps != null ? DataConverter.Convert<double>(timestamps[skip + i]) : skip + i;
                 YData[i] = y[skip + i];
             }
+            if (CanScaleYAxis && YAxis != null && YAxis.Mode != AxisMode.Fixed)
+                ScaleYAxis();
             Invalidate();
+        }
+
+        /// <summary>
+        /// Loose autoscale: the data's extent (with the base for bars) widened to whole steps.
+        /// </summary>
+        private void ScaleYAxis()
+        {
+            double min = FillMode == PlotFillMode.ToBase ? 0 : double.MaxValue;
+            double max = FillMode == PlotFillMode.ToBase ? 0 : double.MinValue;
+            foreach (double value in YData)
+            {
+                if (double.IsNaN(value)) continue;
+                min = Math.Min(min, value);
+                max = Math.Max(max, value);
+            }
+            if (min > max) return;
+            if (min == max) max = min + 1;
+            double step = Axis.AutoInterval(max - min);
+            YAxis.Range = new Range(Math.Floor(min / step) * step, Math.Ceiling(max / step) * step);
         }
 
         /// <summary>
