@@ -9,6 +9,10 @@ namespace JalleRel.Anavise
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                Global.DataSetChanged -= Global_DataSetChanged;
+                Global.CurrentFileNameChanged -= Global_CurrentFileNameChanged;
+            }
             base.Dispose(disposing);
         }
 
