@@ -211,10 +211,14 @@ namespace JalleRel.Anavise.Tests
     }
 
     [Fact]
-    public void GraphImagesHaveTheExportSize()
+    public void GraphImagesHaveTheExportSizeAndCopyPutsTheGraphOnTheClipboard()
     {
       AnalogGraphForm form = new AnalogGraphForm("Anlage", Ui.Channel(_dataSet, 0));
       Assert.Equal(new Size(1020, 765), form.GetGraphImage().Size);
+      Clipboard.Clear();
+      Assert.False(Clipboard.ContainsImage());
+      Ui.Click(form, "toolStripMenuItemEditCopy_Click");
+      Assert.True(Clipboard.ContainsImage());
       StatisticsGraphForm statistics = new StatisticsGraphForm("Anlage", Ui.Channel(_dataSet, 0));
       Assert.Equal(new Size(1020, 765), statistics.GetGraphImage().Size);
       form.Dispose();

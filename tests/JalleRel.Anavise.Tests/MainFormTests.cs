@@ -92,6 +92,25 @@ namespace JalleRel.Anavise.Tests
       form.Close();
     }
 
+    [Fact]
+    public void ClosingWithUnsavedDataAsksAndCancelKeepsTheWindow()
+    {
+      MainForm form = new MainForm();
+      form.ImportFile(Global.DataImportPlugins[0], Sample);
+      form.Show();
+      string question = null;
+      Ui.WhenShown("MessageBoxForm", box => {
+        question = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+        box.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
+      });
+      form.Close();
+      Assert.Contains("Cancel", question);
+      Assert.True(form.Visible);
+      Global.CurrentFileSaved = true;
+      form.Close();
+      Assert.True(form.IsDisposed);
+    }
+
     const string PluginSource = @"
 using System;
 using System.IO;

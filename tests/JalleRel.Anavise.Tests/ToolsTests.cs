@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using JalleRel.Anavise.Data;
 using JalleRel.Anavise.Import.InverterWeb;
@@ -42,6 +43,16 @@ namespace JalleRel.Anavise.Tests
       Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, new[] { bytes[0], bytes[1], bytes[2], bytes[3] });
       using (Image image = Image.FromStream(new MemoryStream(bytes)))
         Assert.Equal(new Size(4, 3), image.Size);
+    }
+
+    [Fact]
+    public void MessageBoxExShowsOverAVisibleOwnerAndReturnsTheAnswer()
+    {
+      Form owner = new Form();
+      owner.Show();
+      Ui.WhenShown("MessageBoxForm", box => box.Controls.OfType<Button>().Single(b => b.Text == "Yes").PerformClick());
+      Assert.Equal(DialogResult.Yes, MessageBoxEx.Show(owner, "Frage?", "Titel", MessageBoxButtons.YesNo, MessageBoxIcon.Question));
+      owner.Close();
     }
 
     [Fact]
