@@ -80,55 +80,48 @@ namespace JalleRel.Anavise
         /// </summary>
         internal bool OpenFile(string fileName, Global.FileType fileType)
         {
-            try
-            {
-                using (new HourGlass())
-                    Global.DataSet = LoadDataSet(fileName, fileType);
-            }
-            catch (Exception ex)
-            {
-                MessageBoxEx.Show(this, "Die Datei \"" + fileName + "\" konnte nicht geöffnet werden.\n\n" + ex.Message, "Öffnen", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (!TryFileAction(delegate { Global.DataSet = LoadDataSet(fileName, fileType); }, fileName, "geöffnet", "Öffnen"))
                 return false;
-            }
-            Global.CurrentFileType = fileType;
-            Global.CurrentFileSaved = true;
-            Global.CurrentFileName = fileName;
+            SetCurrentFile(fileName, fileType, true);
             return true;
         }
 
         internal bool SaveFile(string fileName, Global.FileType fileType)
         {
-            try
-            {
-                using (new HourGlass())
-                    SaveDataSet(Global.DataSet, fileName, fileType);
-            }
-            catch (Exception ex)
-            {
-                MessageBoxEx.Show(this, "Die Datei \"" + fileName + "\" konnte nicht gespeichert werden.\n\n" + ex.Message, "Speichern", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (!TryFileAction(delegate { SaveDataSet(Global.DataSet, fileName, fileType); }, fileName, "gespeichert", "Speichern"))
                 return false;
-            }
-            Global.CurrentFileType = fileType;
-            Global.CurrentFileSaved = true;
-            Global.CurrentFileName = fileName;
+            SetCurrentFile(fileName, fileType, true);
             return true;
         }
 
         internal bool ImportFile(IDataImportFilter filter, string fileName)
         {
+            if (!TryFileAction(delegate { Global.DataSet = filter.Import(fileName); }, fileName, "importiert", "Importieren"))
+                return false;
+            SetCurrentFile(null, Global.CurrentFileType, false);
+            return true;
+        }
+
+        private bool TryFileAction(Action action, string fileName, string failed, string caption)
+        {
             try
             {
                 using (new HourGlass())
-                    Global.DataSet = filter.Import(fileName);
+                    action();
             }
             catch (Exception ex)
             {
-                MessageBoxEx.Show(this, "Die Datei \"" + fileName + "\" konnte nicht importiert werden.\n\n" + ex.Message, "Importieren", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBoxEx.Show(this, "Die Datei \"" + fileName + "\" konnte nicht " + failed + " werden.\n\n" + ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            Global.CurrentFileSaved = false;
-            Global.CurrentFileName = null;
             return true;
+        }
+
+        private static void SetCurrentFile(string fileName, Global.FileType fileType, bool saved)
+        {
+            Global.CurrentFileType = fileType;
+            Global.CurrentFileSaved = saved;
+            Global.CurrentFileName = fileName;
         }
 
         private bool SaveAs()
