@@ -140,6 +140,7 @@ namespace JalleRel.Anavise
                 else
                 {
                     this.AxisConfig.YAxis.MajorDivisions.Interval = this.AxisConfig.MajorInterval;
+                    major = (int)this.AxisConfig.MajorInterval;
                 }
 
                 int minor = 1;

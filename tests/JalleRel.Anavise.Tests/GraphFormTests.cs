@@ -206,6 +206,7 @@ namespace JalleRel.Anavise.Tests
       Assert.Equal(100, y.Range.Minimum);
       Assert.Equal(1000, y.Range.Maximum);
       Assert.Equal(250, y.MajorDivisions.Interval);
+      Assert.Equal(50, y.MinorDivisions.Interval);
       Assert.Equal("P", y.Caption);
       form.Close();
     }
