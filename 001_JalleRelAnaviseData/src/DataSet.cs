@@ -34,8 +34,11 @@ namespace JalleRel.Anavise.Data
         DateTime minimum = DateTime.MaxValue;
         foreach (ChannelGroup group in _channelGroups)
           foreach (Channel channel in group.Channels)
-            if (channel.MinimumTimestamp < minimum)
-              minimum = channel.MinimumTimestamp;
+          {
+            DateTime timestamp = channel.MinimumTimestamp;
+            if (timestamp < minimum)
+              minimum = timestamp;
+          }
         return minimum;
       }
     }
@@ -50,8 +53,11 @@ namespace JalleRel.Anavise.Data
         DateTime maximum = DateTime.MinValue;
         foreach (ChannelGroup group in _channelGroups)
           foreach (Channel channel in group.Channels)
-            if (channel.MaximumTimestamp > maximum)
-              maximum = channel.MaximumTimestamp;
+          {
+            DateTime timestamp = channel.MaximumTimestamp;
+            if (timestamp > maximum)
+              maximum = timestamp;
+          }
         return maximum;
       }
     }
