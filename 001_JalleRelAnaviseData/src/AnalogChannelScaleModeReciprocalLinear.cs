@@ -12,10 +12,6 @@ namespace JalleRel.Anavise.Data
     #region Constructor
     public AnalogChannelScaleModeReciprocalLinear()
     { }
-
-    public AnalogChannelScaleModeReciprocalLinear(double gain, double offset)
-      : base(gain, offset)
-    { }
     #endregion
 
     protected override double[] TransformData(double[] data)

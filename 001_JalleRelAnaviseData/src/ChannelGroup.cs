@@ -27,10 +27,5 @@ namespace JalleRel.Anavise.Data
     {
       get { return _channels; }
     }
-
-    public override String ToString()
-    {
-      return this.Name;
-    }
   }
 }

@@ -133,6 +133,12 @@ namespace JalleRel.Anavise.Data
 
     void IXmlSerializable.ReadXml(XmlReader reader)
     {
+      // An empty wrapper element holds no Item and has no end tag: stepping past it is all.
+      if (reader.IsEmptyElement)
+      {
+        reader.Read();
+        return;
+      }
       // Steps past the wrapper's start element. It then takes consecutive Item elements and stops
       // at the first node that is not one.
       reader.Read();

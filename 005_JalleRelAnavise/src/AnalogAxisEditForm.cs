@@ -63,7 +63,6 @@ namespace JalleRel.Anavise
             {
                 MessageBox.Show("Der eingegebene Wert ist ungültig.\nGeben Sie Grenzen und Intervalle als Dezimalzahl ein.\n\nBeispiel: " + string.Format("{0:0.00}", 2.5f), "Eingabe ungültig", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // The dialog stays open.
-                DialogResult = DialogResult.None;
                 return;
             }
             _axisConfig.Label = textBoxLabel.Text;
@@ -75,6 +74,7 @@ namespace JalleRel.Anavise
             _axisConfig.MajorInterval = major;
             _axisConfig.MinorIntervalAuto = checkBoxMinorAuto.Checked;
             _axisConfig.MinorInterval = minor;
+            DialogResult = DialogResult.OK;
         }
         #endregion
     }

@@ -10,8 +10,8 @@ namespace JalleRel.Anavise
                 components.Dispose();
             }
             if (disposing) {
-                Global.DataSetChanged -= Global_DataSetChanged;
-                Global.CurrentFileNameChanged -= Global_CurrentFileNameChanged;
+                Global.DataSetChanged -= new System.EventHandler(this.Global_DataSetChanged);
+                Global.CurrentFileNameChanged -= new System.EventHandler(this.Global_CurrentFileNameChanged);
             }
             base.Dispose(disposing);
         }
@@ -71,7 +71,6 @@ namespace JalleRel.Anavise
             this.toolStripMenuItemExit});
             this.toolStripMenuItemFile.Name = "toolStripMenuItemFile";
             this.toolStripMenuItemFile.Text = "Datei";
-            this.toolStripMenuItemFile.DropDownOpening += new System.EventHandler(this.toolStripMenuItemFile_DropDownOpening);
             // 
             // toolStripMenuItemOpen
             // 
@@ -82,6 +81,7 @@ namespace JalleRel.Anavise
             // 
             // toolStripMenuItemSave
             // 
+            this.toolStripMenuItemSave.Enabled = false;
             this.toolStripMenuItemSave.Name = "toolStripMenuItemSave";
             this.toolStripMenuItemSave.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
             this.toolStripMenuItemSave.Text = "Speichern";
@@ -89,6 +89,7 @@ namespace JalleRel.Anavise
             // 
             // toolStripMenuItemSaveAs
             // 
+            this.toolStripMenuItemSaveAs.Enabled = false;
             this.toolStripMenuItemSaveAs.Name = "toolStripMenuItemSaveAs";
             this.toolStripMenuItemSaveAs.Text = "Speichern unter…";
             this.toolStripMenuItemSaveAs.Click += new System.EventHandler(this.toolStripMenuItemSaveAs_Click);

@@ -23,8 +23,8 @@ namespace JalleRel.Anavise
         public MainForm()
         {
             InitializeComponent();
-            Global.DataSetChanged += Global_DataSetChanged;
-            Global.CurrentFileNameChanged += Global_CurrentFileNameChanged;
+            Global.DataSetChanged += new EventHandler(Global_DataSetChanged);
+            Global.CurrentFileNameChanged += new EventHandler(Global_CurrentFileNameChanged);
 
             foreach (IPlugin plugin in JalleRel.Anavise.Plugin.Tools.LoadPlugins())
             {
@@ -38,7 +38,7 @@ namespace JalleRel.Anavise
                 filter.PluginHost = this;
                 ToolStripMenuItem item = new ToolStripMenuItem(filter.Name + "…");
                 item.Tag = filter;
-                item.Click += toolStripMenuItemImportFilter_Click;
+                item.Click += new EventHandler(toolStripMenuItemImportFilter_Click);
                 toolStripMenuItemImport.DropDownItems.Add(item);
             }
             Global_CurrentFileNameChanged(null, EventArgs.Empty);
@@ -155,8 +155,8 @@ namespace JalleRel.Anavise
             else
                 child = new AnalogGraphForm(Global.DataSet.Name, analogChannel);
             child.MdiParent = this;
-            child.Activated += MainForm_MdiChildActivate;
-            child.FormClosed += MainForm_MdiChildActivate;
+            child.Activated += new EventHandler(MainForm_MdiChildActivate);
+            child.FormClosed += new FormClosedEventHandler(MainForm_MdiChildActivate);
             child.Show();
             return child;
         }
@@ -186,6 +186,8 @@ namespace JalleRel.Anavise
         #region Event handlers
         private void Global_DataSetChanged(object sender, EventArgs e)
         {
+            toolStripMenuItemSave.Enabled = Global.DataSet != null;
+            toolStripMenuItemSaveAs.Enabled = Global.DataSet != null;
             treeViewChannels.BeginUpdate();
             treeViewChannels.Nodes.Clear();
             if (Global.DataSet != null)
@@ -241,12 +243,6 @@ namespace JalleRel.Anavise
         private void toolStripMenuItemExit_Click(object sender, EventArgs e)
         {
             Close();
-        }
-
-        private void toolStripMenuItemFile_DropDownOpening(object sender, EventArgs e)
-        {
-            toolStripMenuItemSave.Enabled = Global.DataSet != null;
-            toolStripMenuItemSaveAs.Enabled = Global.DataSet != null;
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)

@@ -14,11 +14,11 @@ namespace NationalInstruments.UI
     public enum ScaleInteractionMode { None }
     public enum YAxisPosition { Left, Right }
     public enum PlotFillMode { None, ToBase }
-    public enum CursorSnapMode { Floating, ToPlot }
+    public enum CursorSnapMode { ToPlot }
     public enum FormatStringMode { Numeric, DateTime }
     public enum CustomDivisionDisplayStyle { Both }
     public enum AnalogWaveformPlotDisplayMode { Line, Time }
-    public enum AnalogWaveformPlotScaleMode { Raw, Scaled }
+    public enum AnalogWaveformPlotScaleMode { Scaled }
     public enum GraphDefaultInteractionMode { None, ZoomX, ZoomY, ZoomXY, PanX }
 
     [Flags]
@@ -27,7 +27,6 @@ namespace NationalInstruments.UI
     /// <summary>
     /// An axis range; DateTimes are converted to seconds by DataConverter.
     /// </summary>
-    [Serializable]
     public class Range : ICloneable
     {
         public Range(double minimum, double maximum)
@@ -136,7 +135,11 @@ namespace NationalInstruments.UI
             set
             {
                 _range = value;
-                RangeChanged?.Invoke(this, EventArgs.Empty);
+                EventHandler handler = RangeChanged;
+                if (handler != null)
+                {
+                    handler(this, EventArgs.Empty);
+                }
             }
         }
 
@@ -181,11 +184,9 @@ namespace NationalInstruments.UI
     {
         public AnalogWaveformPlotOptions(AnalogWaveformPlotDisplayMode displayMode, AnalogWaveformPlotScaleMode scaleMode)
         {
-            DisplayMode = displayMode;
             ScaleMode = scaleMode;
         }
 
-        public AnalogWaveformPlotDisplayMode DisplayMode { get; private set; }
         public AnalogWaveformPlotScaleMode ScaleMode { get; private set; }
     }
 
@@ -198,7 +199,10 @@ namespace NationalInstruments.UI
 
         internal void Invalidate()
         {
-            Graph?.Invalidate();
+            if (Graph != null)
+            {
+                Graph.Invalidate();
+            }
         }
     }
 
@@ -234,7 +238,7 @@ namespace NationalInstruments.UI
         internal double[] YData { get; private set; } = new double[0];
 
         /// <summary>
-        /// Keeps the last HistoryCapacity samples at their timestamps (or indices), scaled through
+        /// Keeps the last HistoryCapacity samples at their timestamps, scaled through
         /// the waveform's ScaleMode when the plot options say Scaled.
         /// </summary>
         public void PlotWaveform(AnalogWaveform<double> waveform)
@@ -244,12 +248,12 @@ namespace NationalInstruments.UI
                 y = waveform.ScaleMode.TransformData(y);
             int count = Math.Min(y.Length, Math.Max(HistoryCapacity, 0));
             int skip = y.Length - count;
-            DateTime[] timestamps = waveform.Timing != null ? waveform.Timing.Timestamps : null;
+            DateTime[] timestamps = waveform.Timing.Timestamps;
             XData = new double[count];
             YData = new double[count];
             for (int i = 0; i < count; i++)
             {
-                XData[i] = timestamps != null ? DataConverter.Convert<double>(timestamps[skip + i]) : skip + i;
+                XData[i] = DataConverter.Convert<double>(timestamps[skip + i]);
                 YData[i] = y[skip + i];
             }
             if (CanScaleYAxis && YAxis != null && YAxis.Mode != AxisMode.Fixed)

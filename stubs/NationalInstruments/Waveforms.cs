@@ -66,11 +66,7 @@ namespace NationalInstruments
       {
         return (T)System.Convert.ChangeType(((DateTime)value).Ticks / (double)TimeSpan.TicksPerSecond, typeof(T));
       }
-      if (typeof(T) == typeof(DateTime))
-      {
-        return (T)(object)new DateTime((long)Math.Round(System.Convert.ToDouble(value) * TimeSpan.TicksPerSecond));
-      }
-      return (T)System.Convert.ChangeType(value, typeof(T));
+      return (T)(object)new DateTime((long)Math.Round(System.Convert.ToDouble(value) * TimeSpan.TicksPerSecond));
     }
   }
 }

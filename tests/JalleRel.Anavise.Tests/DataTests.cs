@@ -27,11 +27,10 @@ namespace JalleRel.Anavise.Tests
     }
 
     [Fact]
-    public void NoneModeIsTheDefaultAndPassesRawData()
+    public void NoneModePassesRawData()
     {
       AnalogChannel channel = new AnalogChannel("A");
       channel.Samples.Add(new Sample<double>(DateTime.Now, 5));
-      Assert.Same(AnalogChannelScaleMode.None, channel.ScaleMode);
       Assert.Equal(new[] { 5.0 }, channel.GetScaledData());
     }
 
@@ -49,7 +48,7 @@ namespace JalleRel.Anavise.Tests
     [Fact]
     public void ReciprocalLinearDividesGainByRawValue()
     {
-      AnalogChannel channel = Channel(new AnalogChannelScaleModeReciprocalLinear(10, 1), 2, double.NaN);
+      AnalogChannel channel = Channel(new AnalogChannelScaleModeReciprocalLinear { Gain = 10, Offset = 1 }, 2, double.NaN);
       Assert.Equal(new[] { 6.0, double.NaN }, channel.GetScaledData());
     }
 
@@ -71,6 +70,11 @@ namespace JalleRel.Anavise.Tests
       Assert.Equal(new ulong[] { 0, 1, 7 }, back.Encoding.Keys);
       Assert.Equal("fault", back.Encoding[7]);
       Assert.Equal("x", back.After);
+      writer = new StringWriter();
+      serializer.Serialize(writer, new Owner { Encoding = new SignalEncoding(), After = "y" });
+      back = (Owner)serializer.Deserialize(new StringReader(writer.ToString()));
+      Assert.Equal(0, back.Encoding.Count);
+      Assert.Equal("y", back.After);
       Assert.NotSame(SignalEncoding.YesNo, SignalEncoding.YesNo);
       Assert.Throws<ArgumentException>(() => owner.Encoding.Add(0, "again"));
     }

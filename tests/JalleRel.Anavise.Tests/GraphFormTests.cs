@@ -183,26 +183,33 @@ namespace JalleRel.Anavise.Tests
     }
 
     [Fact]
-    public void AxisDialogWritesTheAxisConfigAndRefusesAnEntryThatIsNoNumber()
+    public void AxisDialogStaysOpenOnAnEntryThatIsNoNumberAndWritesTheAxisConfigOnOk()
     {
       AnalogGraphForm form = new AnalogGraphForm("Anlage", Ui.Channel(_dataSet, 0));
       form.Show();
       YAxis y = Ui.Get<YAxis>(form, "yAxisDefault");
+      AnalogGraphForm.AxisConfig config = ((AnalogGraphForm.PlotInfo)Ui.Get<ComboBox>(form, "comboBoxChannel1").Tag).AxisConfig;
       bool refused = false;
+      string afterRefusal = null;
+      Timer stillShown = null;
       Ui.WhenShown("AnalogAxisEditForm", dialog => {
         Ui.Get<CheckBox>(dialog, "checkBoxMaxAuto").Checked = false;
-        Ui.Get<TextBox>(dialog, "textBoxMax").Text = "viel";
+        Ui.Get<TextBox>(dialog, "textBoxMax").Text = "abc";
         Ui.WhenShown("MessageBoxForm", box => { refused = true; box.Close(); });
         Ui.Get<Button>(dialog, "buttonOk").PerformClick();
-        Assert.True(dialog.Visible);
-        Ui.Get<TextBox>(dialog, "textBoxMax").Text = "1000";
-        Ui.Get<CheckBox>(dialog, "checkBoxMajorAuto").Checked = false;
-        Ui.Get<TextBox>(dialog, "textBoxMajor").Text = "250";
-        Ui.Get<TextBox>(dialog, "textBoxLabel").Text = "P";
-        Ui.Get<Button>(dialog, "buttonOk").PerformClick();
+        stillShown = Ui.WhenShown("AnalogAxisEditForm", shown => {
+          afterRefusal = Ui.Get<TextBox>(shown, "textBoxMax").Text + " " + config.MaxAuto + " " + config.Max;
+          Ui.Get<TextBox>(shown, "textBoxMax").Text = "1000";
+          Ui.Get<CheckBox>(shown, "checkBoxMajorAuto").Checked = false;
+          Ui.Get<TextBox>(shown, "textBoxMajor").Text = "250";
+          Ui.Get<TextBox>(shown, "textBoxLabel").Text = "P";
+          Ui.Get<Button>(shown, "buttonOk").PerformClick();
+        });
       });
       Ui.Click(form, "toolStripButtonChannelAxis_Click", Ui.Get<ToolStripButton>(form, "toolStripButtonChannelAxis1"));
+      stillShown.Dispose();
       Assert.True(refused);
+      Assert.Equal("abc True NaN", afterRefusal);
       Assert.Equal(100, y.Range.Minimum);
       Assert.Equal(1000, y.Range.Maximum);
       Assert.Equal(250, y.MajorDivisions.Interval);

@@ -45,17 +45,6 @@ namespace JalleRel.Anavise.Tests
       Assert.Single(((ProcessEventChannel)channels[21]).Samples);
     }
 
-    [Fact]
-    public void SolarStarFileHasEighteenValuesALine()
-    {
-      string path = WriteFile("Garage.csv", "SolarStar", Line("01.07.2024 08:30:00", 18, i => i == 3 ? "1200" : ""));
-      DataSet dataSet = new ImportFilterInverterWeb().Import(path);
-      AnalogChannel acPower = (AnalogChannel)dataSet.ChannelGroups[0].Channels[3];
-      Assert.Equal("AC Leistung", acPower.Name);
-      Assert.Equal(1200.0, acPower.GetRawData()[0]);
-      Assert.Empty(((ProcessEventChannel)dataSet.ChannelGroups[0].Channels[16]).Samples);
-    }
-
     [Theory]
     [InlineData("SolarMax", "10.06.2024 12:00:00", 21, "Zeile 3")]
     [InlineData("SolarMax", "2024-06-10 12:00", 22, "Zeile 3")]

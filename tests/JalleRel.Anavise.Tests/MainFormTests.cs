@@ -26,7 +26,10 @@ namespace JalleRel.Anavise.Tests
     public void ImportThroughTheFilterListSetsTheDataSetAndTheTreeAndABadFileKeepsIt()
     {
       MainForm form = new MainForm();
+      ToolStripMenuItem save = Ui.Get<ToolStripMenuItem>(form, "toolStripMenuItemSave");
+      Assert.False(save.Enabled);
       Assert.True(form.ImportFile(Global.DataImportPlugins[0], Sample));
+      Assert.True(save.Enabled);
       Assert.Equal("Beispielanlage", Global.DataSet.Name);
       Assert.False(Global.CurrentFileSaved);
       TreeView tree = Ui.Get<TreeView>(form, "treeViewChannels");
@@ -100,11 +103,11 @@ namespace JalleRel.Anavise.Tests
       form.Show();
       string question = null;
       Ui.WhenShown("MessageBoxForm", box => {
-        question = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text));
+        question = Ui.Get<string>(box, "msgbox_text");
         box.Controls.OfType<Button>().Single(b => b.Text == "Cancel").PerformClick();
       });
       form.Close();
-      Assert.Contains("Cancel", question);
+      Assert.Equal("Die Daten wurden nicht gespeichert.\nSollen sie jetzt gespeichert werden?", question);
       Assert.True(form.Visible);
       Global.CurrentFileSaved = true;
       form.Close();

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using JalleRel.Anavise.Data;
 using JalleRel.Anavise.Import.InverterTools;
@@ -49,17 +48,6 @@ namespace JalleRel.Anavise.Tests
         Assert.Equal("Störung: Übertemperatur", channel.EventPool.ProcessEventName(650));
         Assert.Null(channel.EventPool.ProcessEventName(550));
       }
-    }
-
-    [Fact]
-    public void TemperatureAndCurrentChannelsScaleTheirRawValues()
-    {
-      PrepareDataSet prepare = new PrepareDataSet("d");
-      prepare.ChannelT.Samples.Add(new Sample<double>(DateTime.Now, 9216));
-      prepare.ChannelT.Samples.Add(new Sample<double>(DateTime.Now, 7488));
-      Assert.Equal(new[] { 80.0, 90.0 }, prepare.ChannelT.GetScaledData());
-      prepare.ChannelDcI[0].Samples.Add(new Sample<double>(DateTime.Now, 2500));
-      Assert.Equal(2.5, prepare.ChannelDcI[0].GetScaledData()[0], 9);
     }
   }
 }

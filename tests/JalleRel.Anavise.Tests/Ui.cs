@@ -33,9 +33,9 @@ namespace JalleRel.Anavise.Tests
 
     /// <summary>
     /// Runs answer on the first visible form of the given type name once it is open (a modal
-    /// dialog's own message loop runs the timer).
+    /// dialog's own message loop runs the timer). The timer is returned so a test can stop it.
     /// </summary>
-    public static void WhenShown(string typeName, Action<Form> answer)
+    public static Timer WhenShown(string typeName, Action<Form> answer)
     {
       Timer timer = new Timer { Interval = 50 };
       timer.Tick += delegate {
@@ -49,6 +49,7 @@ namespace JalleRel.Anavise.Tests
           }
       };
       timer.Start();
+      return timer;
     }
 
     /// <summary>
