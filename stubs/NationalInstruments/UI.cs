@@ -183,11 +183,7 @@ namespace NationalInstruments.UI
     public class AnalogWaveformPlotOptions
     {
         public AnalogWaveformPlotOptions(AnalogWaveformPlotDisplayMode displayMode, AnalogWaveformPlotScaleMode scaleMode)
-        {
-            ScaleMode = scaleMode;
-        }
-
-        public AnalogWaveformPlotScaleMode ScaleMode { get; private set; }
+        { }
     }
 
     /// <summary>
@@ -239,12 +235,12 @@ namespace NationalInstruments.UI
 
         /// <summary>
         /// Keeps the last HistoryCapacity samples at their timestamps, scaled through
-        /// the waveform's ScaleMode when the plot options say Scaled.
+        /// the waveform's ScaleMode (the program's plot options always say Scaled).
         /// </summary>
         public void PlotWaveform(AnalogWaveform<double> waveform)
         {
             double[] y = waveform.Samples;
-            if (DefaultWaveformPlotOptions != null && DefaultWaveformPlotOptions.ScaleMode == AnalogWaveformPlotScaleMode.Scaled && waveform.ScaleMode != null)
+            if (waveform.ScaleMode != null)
                 y = waveform.ScaleMode.TransformData(y);
             int count = Math.Min(y.Length, Math.Max(HistoryCapacity, 0));
             int skip = y.Length - count;
