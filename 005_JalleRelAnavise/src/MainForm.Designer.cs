@@ -160,8 +160,8 @@ namespace JalleRel.Anavise
             this.treeViewChannels.Name = "treeViewChannels";
             this.treeViewChannels.Size = new System.Drawing.Size(220, 651);
             this.treeViewChannels.TabIndex = 2;
+            this.treeViewChannels.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeViewChannels_MouseDown);
             this.treeViewChannels.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeViewChannels_ItemDrag);
-            this.treeViewChannels.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewChannels_NodeMouseClick);
             this.treeViewChannels.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewChannels_NodeMouseDoubleClick);
             // 
             // contextMenuStripChannel

@@ -261,9 +261,11 @@ namespace JalleRel.Anavise
                 OpenChild(channel, false);
         }
 
-        private void treeViewChannels_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        private void treeViewChannels_MouseDown(object sender, MouseEventArgs e)
         {
-            treeViewChannels.SelectedNode = e.Node;
+            TreeNode node = treeViewChannels.GetNodeAt(e.X, e.Y);
+            if (node != null)
+                treeViewChannels.SelectedNode = node;
         }
 
         private void contextMenuStripChannel_Opening(object sender, System.ComponentModel.CancelEventArgs e)

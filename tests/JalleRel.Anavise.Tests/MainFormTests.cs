@@ -89,7 +89,16 @@ namespace JalleRel.Anavise.Tests
       Form table = form.OpenChild(Global.DataSet.ChannelGroups[0].Channels[20], false);
       Assert.IsType<ProcessEventTableOverviewForm>(table);
       Assert.Empty(main.Items);
-      Assert.IsType<StatisticsGraphForm>(form.OpenChild(Global.DataSet.ChannelGroups[0].Channels[1], true));
+      // A right click on a node selects it before the context menu opens, whatever was selected.
+      TreeView tree = Ui.Get<TreeView>(form, "treeViewChannels");
+      tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[20];
+      TreeNode energy = tree.Nodes[0].Nodes[0].Nodes[0];
+      Ui.Call(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, energy.Bounds.X + 2, energy.Bounds.Y + 2, 0));
+      Ui.Call(Ui.Get<ContextMenuStrip>(form, "contextMenuStripChannel"), "OnOpening", new System.ComponentModel.CancelEventArgs());
+      ToolStripMenuItem statistics = Ui.Get<ToolStripMenuItem>(form, "toolStripMenuItemOpenStatistics");
+      Assert.True(statistics.Enabled);
+      statistics.PerformClick();
+      Assert.Equal("Statistik \"Beispielanlage\"", form.ActiveMdiChild.Text);
       Assert.Equal(3, form.MdiChildren.Length);
       Global.CurrentFileSaved = true;
       form.Close();
