@@ -80,7 +80,7 @@ namespace JalleRel.Anavise.Plugin
             {
                 FileInfo fi = new FileInfo(file);
 
-                if (fi.Extension.Equals(".dll"))
+                if (fi.Extension.Equals(".dll", StringComparison.OrdinalIgnoreCase))
                 {
                     List<IPlugin> lsPlugins = LoadPluginsFromFile(fi);
 
@@ -111,7 +111,7 @@ namespace JalleRel.Anavise.Plugin
 
                 foreach (Type asmType in asm.GetTypes())
                 {
-                    if (asmType.GetInterface("JalleRel.Anavise.Plugin.IPlugin", true) != null)
+                    if (asmType.GetInterface("JalleRel.Anavise.Plugin.IPlugin", true) != null && !asmType.IsAbstract && asmType.GetConstructor(Type.EmptyTypes) != null)
                     {
                         instances.Add((IPlugin)Activator.CreateInstance(asmType));
 

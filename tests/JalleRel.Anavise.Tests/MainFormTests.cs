@@ -151,7 +151,11 @@ public class ImportFilterValues : IDataImportFilter
         dataSet.ChannelGroups.Add(group);
         return dataSet;
     }
-}";
+}
+
+public abstract class AbstractValuesFilter : ImportFilterValues { }
+public interface IFurtherPlugin : IPlugin { }
+public class ValuesFilterWithArgument : ImportFilterValues { public ValuesFilterWithArgument(int argument) { } }";
 
     const string ProbeSource = @"
 using System;
