@@ -24,6 +24,7 @@ namespace JalleRel.Anavise.Tools
 				catch (SerializationException e)
 				{
 					Console.WriteLine("Failed to serialize. Reason: " + e.Message);
+					throw;
 				}
 			}
 		}
@@ -37,6 +38,7 @@ namespace JalleRel.Anavise.Tools
 
 			BinaryFormatter binFmt = new BinaryFormatter();
 			binFmt.AssemblyFormat = System.Runtime.Serialization.Formatters.FormatterAssemblyStyle.Simple;
+			binFmt.Binder = new ProgramTypesBinder();
 
 			using (FileStream fs = File.Open(path, FileMode.Open))
 			{
@@ -50,6 +52,36 @@ namespace JalleRel.Anavise.Tools
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Lets a file name only the program's own types, primitives, strings, dates and the generic
+		/// collections holding them, so reading it creates no other type.
+		/// </summary>
+		private class ProgramTypesBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(typeName + ", " + assemblyName);
+				if (type == null || !IsProgramType(type))
+					throw new SerializationException("Type not allowed: " + typeName);
+				return type;
+			}
+
+			private static bool IsProgramType(Type type)
+			{
+				if (type.IsArray)
+					return IsProgramType(type.GetElementType());
+				if (type.IsGenericType)
+				{
+					foreach (Type argument in type.GetGenericArguments())
+						if (!IsProgramType(argument))
+							return false;
+					type = type.GetGenericTypeDefinition();
+				}
+				return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal)
+					|| type.Namespace == "System.Collections.Generic" || type.Assembly.GetName().Name.StartsWith("JalleRel.Anavise");
+			}
 		}
 	}
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using JalleRel.Anavise.Data;
 using JalleRel.Anavise.Import.InverterWeb;
@@ -34,6 +35,17 @@ namespace JalleRel.Anavise.Tests
     {
       Assert.Throws<FileNotFoundException>(() => Serialization.LoadGraph(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())));
       Assert.Throws<ArgumentNullException>(() => Serialization.SaveGraph(new object(), null));
+    }
+
+    [Fact]
+    public void SaveGraphReportsWhatItCannotWriteAndLoadGraphReadsOnlyTheProgramsTypes()
+    {
+      string path = Path.GetTempFileName();
+      // This test class is not [Serializable].
+      Assert.Throws<SerializationException>(() => Serialization.SaveGraph(this, path));
+      Serialization.SaveGraph(new Version(1, 2), path);
+      Assert.Null(Serialization.LoadGraph(path));
+      File.Delete(path);
     }
 
     [Fact]
