@@ -623,6 +623,7 @@ namespace JalleRel.Anavise
                     this.xAxisTime.Range = new Range(dialog.LocalMin, dialog.LocalMax);
                 }
             }
+            dialog.Dispose();
         }
 
         /// <summary>
@@ -826,7 +827,7 @@ namespace JalleRel.Anavise
             Image ret = this.waveformGraph.ToImage(new Size(1020, 765));
 
             this.waveformGraph.BackColor = SystemColors.Control;
-            this.waveformGraph.Border = Border.None;
+            this.waveformGraph.Border = Border.Sunken;
             this.waveformGraph.CaptionBackColor = SystemColors.ActiveCaption;
             this.waveformGraph.CaptionForeColor = SystemColors.ActiveCaptionText;
             this.waveformGraph.PlotAreaBorder = NationalInstruments.UI.Border.SunkenLite;
@@ -1196,6 +1197,7 @@ namespace JalleRel.Anavise
                 {
                     info.UpdateAxisRange();
                 }
+                dialog.Dispose();
             }
         }
 
@@ -1235,6 +1237,7 @@ namespace JalleRel.Anavise
                 {
                     info.UpdateAxisRange();
                 }
+                dialog.Dispose();
             }
         }
 

@@ -153,7 +153,7 @@ namespace JalleRel.Anavise {
                             bool found=false;
                             // Borrows the spacing of an earlier valid pair as the duration of the
                             // first sample after a gap.
-                            for (int x=s; x>1; x--) {
+                            for (int x=s; x>0; x--) {
                                 if (!(Double.IsNaN(values[x])||Double.IsNaN(values[x-1]))) {
                                     TimeSpan delta=timestamps[x]-timestamps[x-1];
                                     if (Double.IsNaN(value)) {
@@ -359,7 +359,7 @@ namespace JalleRel.Anavise {
             Image image=waveformGraph.ToImage(new Size(1020, 765));
             
             waveformGraph.BackColor=SystemColors.Control;
-            waveformGraph.Border=Border.None;
+            waveformGraph.Border=Border.Sunken;
             waveformGraph.CaptionBackColor=SystemColors.ActiveCaption;
             waveformGraph.CaptionForeColor=SystemColors.ActiveCaptionText;
             waveformGraph.PlotAreaBorder=Border.SunkenLite;
