@@ -13,7 +13,7 @@ namespace JalleRel.Anavise.Tests
   public class MainFormTests
   {
     static readonly string Sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainFormTests).Assembly.Location),
-      "..", "..", "..", "..", "..", "005_JalleRelAnavise", "samples", "Beispielanlage.csv"));
+      "..", "..", "..", "..", "..", "JalleRel.Anavise", "samples", "Beispielanlage.csv"));
 
     static string TempFile(string name)
     {
