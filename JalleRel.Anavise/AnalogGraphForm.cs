@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
-using NILegacy = NationalInstruments;
+using NationalInstruments;
 
 using JalleRel.Anavise.Data;
 using JalleRel.Anavise.Tools;
@@ -246,7 +246,7 @@ namespace JalleRel.Anavise
         /// <summary>
         /// One entry per filled slot, in the order channels were added.
         /// </summary>
-        private System.Collections.Generic.List<PlotInfo> _plots = new System.Collections.Generic.List<PlotInfo>();
+        private List<PlotInfo> _plots = new List<PlotInfo>();
         #endregion
 
         public AnalogGraphForm(AnalogChannel analogChannel)
@@ -450,7 +450,7 @@ namespace JalleRel.Anavise
             }
 
             // The wait cursor is disposed on every return from this block.
-            using (HourGlass hg = new HourGlass())
+            using (new HourGlass())
             {
                 WaveformPlot plot = new WaveformPlot(xAxisTime, yAxis);
                 plot.AntiAliased = true;
@@ -481,15 +481,13 @@ namespace JalleRel.Anavise
                 this.waveformGraph.Cursors.Add(cursor);
 
                 // initialize a waveform and add it to the plot
-                NILegacy.AnalogWaveform<double> waveform = NILegacy.AnalogWaveform<double>.FromArray1D(dataChannel.GetRawData());
+                AnalogWaveform<double> waveform = AnalogWaveform<double>.FromArray1D(dataChannel.GetRawData());
                 waveform.ChannelName = dataChannel.Name;
                 waveform.UnitDescription = dataChannel.Unit;
-                // An enum cast maps by numeric value, so this relies on dataChannel.ScaleMode
-                // sharing the numbering of WaveformScaleMode.
-                waveform.ScaleMode = (NILegacy.WaveformScaleMode)dataChannel.ScaleMode;
+                waveform.ScaleMode = dataChannel.ScaleMode;
                 // Samples are placed at their own timestamps rather than at a fixed rate. Raw
                 // values and timestamps pair up by index.
-                waveform.Timing = NILegacy.WaveformTiming.CreateWithIrregularInterval(dataChannel.GetTimestamps());
+                waveform.Timing = WaveformTiming.CreateWithIrregularInterval(dataChannel.GetTimestamps());
 
                 plot.PlotWaveform(waveform);
 
