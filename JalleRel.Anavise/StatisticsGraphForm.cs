@@ -99,16 +99,16 @@ namespace JalleRel.Anavise {
         /// </summary>
         private void CalculateStatisticDay() {
             Color c=Color.RoyalBlue;
-            using (HourGlass hourGlass=new HourGlass()) {
+            using (new HourGlass()) {
                 waveformGraph.Plots.Clear();
-                int days= (int)(_dateEnd-_dateBegin).Days;
+                int days= (_dateEnd-_dateBegin).Days;
                 DateTime[] timestamps=_analogChannel.GetTimestamps();
                 double[] values=_analogChannel.GetScaledData();
-                DateTime firstTimestamp=DateTime.MinValue;
+                DateTime previousTimestamp=DateTime.MinValue;
 
                 // Each day's sum is stamped at noon of its day so the bar sits centred on the day.
                 // The next sample dated on a later day closes the running sum.
-                DateTime next=timestamps[0].Date.AddHours(12);
+                DateTime noon=timestamps[0].Date.AddHours(12);
                 double value=double.NaN;
                 AnalogChannel acStatistics=new AnalogChannel("Statistik: Tagesertrag");
                 if (_standardized) {
@@ -124,9 +124,9 @@ namespace JalleRel.Anavise {
                 for (int s=0; s<timestamps.Length; s++) {
                     // Only the first sample of a later calendar date triggers this. Days without
                     // any samples get no entry at all.
-                    if (timestamps[s].Date>next) {
-                        acStatistics.Samples.Add(new Sample<double>(next, value));
-                        next=timestamps[s].Date.AddHours(12);
+                    if (timestamps[s].Date>noon) {
+                        acStatistics.Samples.Add(new Sample<double>(noon, value));
+                        noon=timestamps[s].Date.AddHours(12);
                         // Back to NaN, so a day with no usable interval is plotted as a gap, not
                         // as zero.
                         value=double.NaN;
@@ -134,11 +134,11 @@ namespace JalleRel.Anavise {
                     if (double.IsNaN(values[s])) {
                         // A NaN breaks the chain, so the next valid sample has no predecessor and
                         // its interval must be estimated below.
-                        firstTimestamp=DateTime.MinValue;
+                        previousTimestamp=DateTime.MinValue;
                     }
                     else {
-                        if (firstTimestamp>DateTime.MinValue) {
-                            TimeSpan delta=timestamps[s]-firstTimestamp;
+                        if (previousTimestamp>DateTime.MinValue) {
+                            TimeSpan delta=timestamps[s]-previousTimestamp;
                             if (Double.IsNaN(value)) {
                                 value=0;
                             }
@@ -179,11 +179,11 @@ namespace JalleRel.Anavise {
                                 }
                             }
                         }
-                        firstTimestamp=timestamps[s];
+                        previousTimestamp=timestamps[s];
                     }
                 }
                 if (!double.IsNaN(value)) {
-                    acStatistics.Samples.Add(new Sample<double>(next, value));
+                    acStatistics.Samples.Add(new Sample<double>(noon, value));
                 }
 
                 WaveformPlot waveformPlot=new WaveformPlot(xAxisTime, yAxisDefault);
@@ -204,7 +204,7 @@ namespace JalleRel.Anavise {
                 AnalogWaveform<double> analogWaveform=AnalogWaveform<double>.FromArray1D(acStatistics.GetRawData());
                 analogWaveform.ChannelName=acStatistics.Name;
                 analogWaveform.UnitDescription=acStatistics.Unit;
-                analogWaveform.ScaleMode=(WaveformScaleMode)acStatistics.ScaleMode;
+                analogWaveform.ScaleMode=acStatistics.ScaleMode;
                 analogWaveform.Timing=WaveformTiming.CreateWithIrregularInterval(acStatistics.GetTimestamps());
                 waveformPlot.PlotWaveform(analogWaveform);
 
@@ -228,28 +228,28 @@ namespace JalleRel.Anavise {
         /// </summary>
         private void UpdateXAxis() {
             TimeSpan t=xAxisTime.Range.IntervalDateTime;
-            int x=24*3600;
-            int seconds=1;
+            int major=24*3600;
+            int daysPerMajor=1;
             // The major interval grows by whole days until at most 15 fit. For example, a 30-day
             // range gives 2 days, and every second custom label is shown.
-            while (t.TotalSeconds/x>15.0d) {
-                x+=24*3600;
-                seconds++;
+            while (t.TotalSeconds/major>15.0d) {
+                major+=24*3600;
+                daysPerMajor++;
             }
-            xAxisTime.MajorDivisions.Interval=x;
+            xAxisTime.MajorDivisions.Interval=major;
             xAxisTime.MinorDivisions.Interval=24*3600;
 
             xAxisTime.CustomDivisions.Clear();
             int n=0;
-            // One custom division per day at noon. Only every seconds-th one gets a label, a solid
-            // grid line and a long tick.
+            // One custom division per day at noon. Only every daysPerMajor-th one gets a label, a
+            // solid grid line and a long tick.
             for (DateTime dt=_dateBegin.AddHours(12); dt<_dateEnd; dt=dt.AddDays(1)) {
                 double v= DataConverter.Convert<double>(dt);
                 AxisCustomDivision d=new AxisCustomDivision(v, dt.ToString("dd.MM."), CustomDivisionDisplayStyle.Both);
                 d.TickVisible = true;
                 d.TickColor = Color.Black;
                 d.GridVisible = true;
-                if (n%seconds==0) {
+                if (n%daysPerMajor==0) {
                     d.GridColor = Color.LightGray;
                     d.GridLineStyle = LineStyle.Solid;
                     d.TickLength = 7;
@@ -330,14 +330,14 @@ namespace JalleRel.Anavise {
         }
 
         private void StatisticsGraphForm_Resize(object sender, EventArgs e) {
-            int days= (int)(_dateEnd-_dateBegin).Days;
+            int days= (_dateEnd-_dateBegin).Days;
             // Skipped for an empty range or before layout, which keeps the width from being
             // divided by zero.
             if (days>0) {
                 Rectangle bounds=waveformGraph.PlotAreaBounds;
                 if (bounds.Width>0) {
                     if (waveformGraph.Plots.Count>0) {
-                        waveformGraph.Plots[0].LineToBaseWidth =waveformGraph.PlotAreaBounds.Width/(days *2f);
+                        waveformGraph.Plots[0].LineToBaseWidth =bounds.Width/(days *2f);
                     }
                 }
             }
