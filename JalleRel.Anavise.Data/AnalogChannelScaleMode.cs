@@ -26,7 +26,7 @@ namespace JalleRel.Anavise.Data
     {
       get
       {
-        if ((object)_none == null)
+        if (_none == null)
         {
           _none = new AnalogChannelScaleModeNone();
         }

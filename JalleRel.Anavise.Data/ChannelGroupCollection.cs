@@ -1,7 +1,5 @@
 using System;
 
-using NationalInstruments;
-
 namespace JalleRel.Anavise.Data
 {
   [Serializable]

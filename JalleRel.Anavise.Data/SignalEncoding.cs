@@ -10,11 +10,11 @@ namespace JalleRel.Anavise.Data
   [Serializable]
   public sealed class SignalEncoding : IXmlSerializable
   {
-    #region Defintions
+    #region Definitions
     private SortedDictionary<UInt64, String> _encodings;
     #endregion
 
-    # region Constructor
+    #region Constructor
     public SignalEncoding()
     {
       this._encodings = new SortedDictionary<UInt64, String>();
@@ -120,7 +120,7 @@ namespace JalleRel.Anavise.Data
     public IEnumerator<KeyValuePair<UInt64, String>> GetEnumerator()
     {
       // SortedDictionary enumerates in ascending key order.
-      return (IEnumerator<KeyValuePair<UInt64, String>>)this._encodings.GetEnumerator();
+      return this._encodings.GetEnumerator();
     }
     #endregion
 
