@@ -111,7 +111,7 @@ namespace JalleRel.Anavise.Import.InverterWeb
             // it is filled through this same reference.
             _dataSet.ChannelGroups.Add(ChannelGroup);
             
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < ChannelDcU.Length; i++)
             {
                 
                 ChannelDcU[i] = new AnalogChannel(string.Format(CultureInfo.InvariantCulture, "DC {0} Spannung", (i + 1)), "V");
@@ -172,7 +172,7 @@ namespace JalleRel.Anavise.Import.InverterWeb
             }
             ChannelAcPSum = new AnalogChannel("AC Gesamtleistung", "W", acPSumScale);
             ChannelT = new AnalogChannel("Max.-Temperatur", "°C", new AnalogChannelScaleModeLookupTable(lookUpTableTemp), new Scale(-40, 120, 20, 5));
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < ChannelAIn.Length; i++)
             {
                 ChannelAIn[i] = new AnalogChannel(string.Format(CultureInfo.InvariantCulture, "Analog-Eingang {0}", (i + 1)),
                     "V", AnalogChannelScaleMode.CreateLinearMode(10.0 / 1023, 0), new Scale(0, 10, 1, 0.1));
@@ -245,21 +245,19 @@ namespace JalleRel.Anavise.Import.InverterWeb
             // columns by position depend on it.
             ChannelGroup.Channels.Add(ChannelTotalE);
             ChannelGroup.Channels.Add(ChannelAcPSum);
-            // The bound must match the AC array length set above, or SolarStar would read past its
-            // single slot.
-            for (int i = 0; i < (type != InverterType.SolarStar ? 3 : 1); i++)
+            for (int i = 0; i < ChannelAcU.Length; i++)
             {
                 ChannelGroup.Channels.Add(ChannelAcU[i]);
                 ChannelGroup.Channels.Add(ChannelAcP[i]);
             }
             ChannelGroup.Channels.Add(ChannelAcF);
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < ChannelDcU.Length; i++)
             {
                 ChannelGroup.Channels.Add(ChannelDcU[i]);
                 ChannelGroup.Channels.Add(ChannelDcI[i]);
             }
             ChannelGroup.Channels.Add(ChannelT);
-            for (int i = 0; i < 4; i++) ChannelGroup.Channels.Add(ChannelAIn[i]);
+            for (int i = 0; i < ChannelAIn.Length; i++) ChannelGroup.Channels.Add(ChannelAIn[i]);
             ChannelGroup.Channels.Add(ChannelErr);
             ChannelGroup.Channels.Add(ChannelEnsErr);
 
