@@ -101,7 +101,7 @@ namespace JalleRel.Anavise.Plugin
         private static List<IPlugin> LoadPluginsFromFile(FileInfo file)
         {
             if (file == null)
-                throw new ArgumentNullException("fileInfo");
+                throw new ArgumentNullException("file");
 
             List<IPlugin> instances = new List<IPlugin>();
 

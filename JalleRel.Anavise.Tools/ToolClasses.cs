@@ -97,8 +97,7 @@ namespace JalleRel.Anavise.Tools
 					Form form = Form.ActiveForm;
 					if (form != null)
 					{
-						IntPtr hwnd = form.Handle;
-						SendMessage(form.Handle, 0x20, hwnd, (IntPtr)1);
+						SendMessage(form.Handle, 0x20, form.Handle, (IntPtr)1);
 					}
 				}
 			}

@@ -54,7 +54,7 @@ namespace JalleRel.Anavise
             codes.Sort();
             foreach (int code in codes) {
                 // Code 0 is counted but never listed.
-                if (code == 0x00000000) continue;
+                if (code == 0) continue;
                 DataGridViewRow dataGridViewOverview_row = new DataGridViewRow();
                 dataGridViewOverview_row.CreateCells(dataGridViewOverview, code, _eventChannel.EventPool.ProcessEventName(code), events[code]);
                 dataGridViewOverview.Rows.Add(dataGridViewOverview_row);
@@ -73,7 +73,7 @@ namespace JalleRel.Anavise
         {
             InitializeComponent();
             Text = info.GetString("title");
-            _eventChannel = (JalleRel.Anavise.Data.ProcessEventChannel)info.GetValue("channel", typeof(JalleRel.Anavise.Data.ProcessEventChannel));
+            _eventChannel = (Data.ProcessEventChannel)info.GetValue("channel", typeof(Data.ProcessEventChannel));
 
             // Determine events and count them.
             Dictionary<int, int> events = new Dictionary<int, int>();
@@ -89,7 +89,7 @@ namespace JalleRel.Anavise
             List<int> codes = new List<int>(events.Keys);
             codes.Sort();
             foreach (int code in codes) {
-                if (code == 0x00000000) continue;
+                if (code == 0) continue;
                 DataGridViewRow dataGridViewOverview_row = new DataGridViewRow();
                 dataGridViewOverview_row.CreateCells(dataGridViewOverview, code, _eventChannel.EventPool.ProcessEventName(code), events[code]);
                 dataGridViewOverview.Rows.Add(dataGridViewOverview_row);

@@ -1,5 +1,3 @@
-using Data = JalleRel.Anavise.Data;
-
 namespace JalleRel.Anavise
 {
     internal partial class TimeAxisEditForm : System.Windows.Forms.Form
