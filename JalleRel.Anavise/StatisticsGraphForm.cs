@@ -460,7 +460,7 @@ namespace JalleRel.Anavise {
             // 
             this.xAxisTime.AutoSpacing = false;
             this.xAxisTime.Caption = "Zeit";
-            this.xAxisTime.InteractionMode = default(NationalInstruments.UI.ScaleInteractionMode);
+            this.xAxisTime.InteractionMode = NationalInstruments.UI.ScaleInteractionMode.None;
             this.xAxisTime.MajorDivisions.GridColor = System.Drawing.Color.LightGray;
             this.xAxisTime.MajorDivisions.GridVisible = true;
             this.xAxisTime.MajorDivisions.Interval = 86400D;
@@ -476,7 +476,7 @@ namespace JalleRel.Anavise {
             // 
             // yAxisDefault
             // 
-            this.yAxisDefault.InteractionMode = default(NationalInstruments.UI.ScaleInteractionMode);
+            this.yAxisDefault.InteractionMode = NationalInstruments.UI.ScaleInteractionMode.None;
             this.yAxisDefault.MajorDivisions.GridColor = System.Drawing.Color.LightGray;
             this.yAxisDefault.MajorDivisions.GridVisible = true;
             this.yAxisDefault.MajorDivisions.Interval = 50D;
